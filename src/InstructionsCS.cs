@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class InstructionsCS : MonoBehaviour {
+	public int Current;
+	
 	// Use this for initialization
 	void Start () {
 	

@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class MainCS : MonoBehaviour {
+	public static int Current; // The shared stage counter
+	
 	// Use this for initialization
 	void Start () {
 		Current = 0;

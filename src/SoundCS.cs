@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class SoundCS : MonoBehaviour {
+	public int Current;
+	bool stop;
 	Vector2 pos = new Vector2();
 	float length = 100.0F;
 	
