@@ -21,7 +21,7 @@ public partial class SoundCS : MonoBehaviour {
 	void OnGUI () {
 		if (MainCS.Current == Current){ // This is the active item for the current GUI item
 			if (!stop){ // We haven't encountered the sound yet
-				audio.volume *= 0.99F; // Faintly fade the volume down so the player has to keep searching
+				audio.volume *= 1.0F - 0.6F * Time.deltaTime; // Faintly fade the volume down over time so the player has to keep searching
 				
 				if (Event.current.type == EventType.MouseDown){
 					float dx = pos.x - Input.mousePosition.x;

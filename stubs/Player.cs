@@ -1,5 +1,5 @@
-// A plain stand-in for the Unity player: it makes the scene's items, reads standard input ("X Y" a
-// click, "esc" Escape) and after each line runs frames until no clip plays.
+// A plain stand-in for the Unity player: it makes the scene's items and after each line of standard
+// input runs frames until no clip plays.
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -28,7 +28,6 @@ public static class Player {
 			do {
 				Call(items, "Update");
 				Call(items, "OnGUI");
-				Input.heldKey = KeyCode.None;
 				Event.current.type = EventType.Repaint;
 				foreach (AudioSource audio in sources){
 					if (audio.isPlaying){

@@ -48,6 +48,10 @@ namespace UnityEngine {
 		}
 	}
 	
+	public static class Time {
+		public static float deltaTime = 1.0F / 60.0F;
+	}
+	
 	public static class Screen {
 		public static int width = 800, height = 600;
 	}
