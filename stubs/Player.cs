@@ -31,7 +31,7 @@ public static class Player {
 				Event.current.type = EventType.Repaint;
 				foreach (AudioSource audio in sources){
 					if (audio.isPlaying){
-						audio.timeSamples += 735; // A frame at 60 frames a second of 44100 Hz sound
+						audio.timeSamples += (int)(44100 * Time.deltaTime); // A frame of 44100 Hz sound
 						audio.isPlaying = audio.timeSamples < audio.clip.samples;
 					}
 				}
